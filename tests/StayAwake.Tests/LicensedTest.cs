@@ -9,12 +9,14 @@ using Xunit;
 
 namespace StayAwake.Tests
 {
-    // Runs each test under a product name of its own, so that the program's real registry entry is never touched.
+    // Runs each test under a product name of its own, so that the program's real registry entry is never touched,
+    // and with no update server answering.
     public abstract class LicensedTest : IDisposable
     {
         protected LicensedTest()
         {
             Licensing.productName = "StayAwake.Tests";
+            Updates.updateUrl = UpdateServer.FreeUrl();
             Dispose();
         }
 

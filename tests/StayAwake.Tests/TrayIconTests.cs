@@ -8,12 +8,15 @@ namespace StayAwake.Tests
     public class TrayIconTests : LicensedTest
     {
         [Fact]
-        public void UnlicensedTrayOffersLicenceKeyAndLicensedTrayOffersExit()
+        public void UnlicensedTrayOffersLicenceKeyAndLicensedTrayOffersExitAfterAnyUpdate()
         {
             Assert.Equal(new[] { "Enter License Key" }, Menu(new TrayIcon()));
 
             License();
-            Assert.Equal(new[] { "Exit" }, Menu(new TrayIcon()));
+            using (new UpdateServer(Updates.GetCurrentVersion(), new byte[0]))
+                Assert.Equal(new[] { "Exit" }, Menu(new TrayIcon()));
+            using (new UpdateServer("9.9.9", new byte[0]))
+                Assert.Equal(new[] { "Download Update", "Exit" }, Menu(new TrayIcon()));
         }
 
         [Fact]
