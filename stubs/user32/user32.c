@@ -36,5 +36,5 @@ void mouse_event(uint32_t dwFlags, uint32_t dx, uint32_t dy, uint32_t cButtons, 
     if (!dpy || !(dwFlags & 1))
         return;
     XTestFakeRelativeMotionEvent(dpy, (int32_t)dx, (int32_t)dy, CurrentTime);
-    XFlush(dpy);
+    XSync(dpy, False);
 }
